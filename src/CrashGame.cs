@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.Diagnostics;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 
 public class CrashGame : MonoBehaviour
 {
